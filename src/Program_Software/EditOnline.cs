@@ -297,13 +297,23 @@ namespace Program_Software
 
             // Floor truncates instead of rounding. 12.345 V with VoltPoint 2 becomes 12.34, and a
             // time of 0.19 becomes 0.1.
-            this.ots.TimeValue = Math.Floor(timeValue * 10) / 10;
+            this.ots.TimeValue = this.Truncate(timeValue, 1);
             this.ots.TimeUnit = this.cmbUnit.Text;
-            this.ots.Volt = Math.Floor(volt * Math.Pow(10, this.p.VoltPoint)) / Math.Pow(10, this.p.VoltPoint);
-            this.ots.Curr = Math.Floor(curr * Math.Pow(10, this.p.CurrPoint)) / Math.Pow(10, this.p.CurrPoint);
+            this.ots.Volt = this.Truncate(volt, this.p.VoltPoint);
+            this.ots.Curr = this.Truncate(curr, this.p.CurrPoint);
             
             this.DialogResult = DialogResult.OK;
             this.Close();
+        }
+
+        /// <summary>
+        /// Floors the value to the given decimal places. It is scaled as a decimal, since a double
+        /// such as 4.35 * 100 falls just short of 435.
+        /// </summary>
+        private double Truncate(double value, int points)
+        {
+            decimal scale = (decimal)Math.Pow(10, points);
+            return (double)(Math.Floor((decimal)value * scale) / scale);
         }
 
         private void txt_TextChanged(object sender, EventArgs e)
