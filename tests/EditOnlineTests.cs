@@ -2,6 +2,9 @@ using System.Windows.Forms;
 using Program_Software;
 using Xunit;
 
+// Windows Forms under Mono is not safe for forms made on several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests
 {
     public class EditOnlineTests
