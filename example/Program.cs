@@ -26,18 +26,18 @@ namespace Example
             EditOnline add = new EditOnline(p);
             if (add.ShowDialog() != DialogResult.OK) return;
             OnlineTestSetting ots = add.ots;
-            Print(ots);
+            Print(p, ots);
 
             EditOnline edit = new EditOnline(p, ots);
             Console.WriteLine(edit.ShowDialog());
-            Print(ots);
+            Print(p, ots);
         }
 
-        private static void Print(OnlineTestSetting ots)
+        private static void Print(Product p, OnlineTestSetting ots)
         {
             Console.WriteLine("{0} = {1} s, {2} V, {3} A", ots.TimeIntegrate, ots.RunSeconde, ots.Volt, ots.Curr);
-            Console.WriteLine(DUTClass.Command.VOUT_SET + ots.Volt.ToString("0.00"));
-            Console.WriteLine(DUTClass.Command.IOUT_SET + ots.Curr.ToString("0.000"));
+            Console.WriteLine(DUTClass.Command.VOUT_SET + ots.Volt.ToString("F" + p.VoltPoint));
+            Console.WriteLine(DUTClass.Command.IOUT_SET + ots.Curr.ToString("F" + p.CurrPoint));
         }
     }
 }
