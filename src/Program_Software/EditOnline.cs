@@ -180,7 +180,7 @@ namespace Program_Software
             this.label2.TabIndex = 20;
             this.label2.Text = "(0.1~20000)";
             // 
-            // EditOnline_CH1
+            // EditOnline
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(9F, 18F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -203,7 +203,7 @@ namespace Program_Software
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "EditOnline_CH1";
+            this.Name = "EditOnline";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Edit Online Test";
             this.ResumeLayout(false);
@@ -238,7 +238,7 @@ namespace Program_Software
             for (int i = 0; i < p.CurrPoint; i++) this.ip += "0";
 
             this.InitializeComponent();
-            this.Load += new EventHandler(this.EditOnline_CH1_Load);
+            this.Load += new EventHandler(this.EditOnline_Load);
         }
 
         /// <summary>
@@ -254,10 +254,10 @@ namespace Program_Software
             for (int i = 0; i < p.CurrPoint; i++) this.ip += "0";
 
             this.InitializeComponent();
-            this.Load += new EventHandler(this.EditOnline_CH1_Load);
+            this.Load += new EventHandler(this.EditOnline_Load);
         }
 
-        private void EditOnline_CH1_Load(object sender, EventArgs e)
+        private void EditOnline_Load(object sender, EventArgs e)
         {
             // Each range runs from the minimum to the Real limit, which is spec plus remainder.
             this.lbVolt.Text = string.Format("( {0} ~ {1}V )", this.p.MinVolt, this.p.RealVolt);
