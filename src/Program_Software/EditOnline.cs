@@ -265,8 +265,8 @@ namespace Program_Software
 
             this.txtTime.Text = this.ots.TimeValue.ToString();
             this.cmbUnit.Text = this.ots.TimeUnit;
-            this.txtVolt.Text = this.ots.Volt.ToString("0." + this.vp + "\"");
-            this.txtCurr.Text = this.ots.Curr.ToString("0." + this.ip + "\"");
+            this.txtVolt.Text = this.ots.Volt.ToString("0." + this.vp);
+            this.txtCurr.Text = this.ots.Curr.ToString("0." + this.ip);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
